@@ -31,4 +31,19 @@ namespace Telbezo.Elga.Messages
         /// </summary>
         new T GetResult(CQResultContainer resultContainer);
     }
+
+    public interface IQuery : ICQMessage
+    {
+    }
+
+    public interface IQuery<T> : ICQMessage<T>, IQuery
+    {
+    }
+
+    /// <summary>
+    /// A command's result tells whether the server accepted it.
+    /// </summary>
+    public interface ICommand : ICQMessage<bool>
+    {
+    }
 }

@@ -72,7 +72,7 @@ namespace Telbezo.Elga.Messages {
       // class's initializer first. The order of the array has to match the dependency order
       // recorded inside the serialized bytes, or building the descriptor fails.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Telbezo.Elga.Model.ModelReflection.Descriptor, global::Telbezo.Elga.Model.ElgaModelReflection.Descriptor, global::ElgaMessagesReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Telbezo.Elga.Model.ModelReflection.Descriptor, global::Telbezo.Elga.Model.ElgaModelReflection.Descriptor, global::Telbezo.Elga.Messages.ElgaMessagesReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Telbezo.Elga.Messages.CQContainer), global::Telbezo.Elga.Messages.CQContainer.Parser, new[]{ "KbsCreate", "KbsEnd", "KbsCancel", "FindPatient", "FindDocuments", "GetDocument", "GetSessionInfo", "GetKbsInfo", "KbsOptOut", "KbsOptOutEnd", "WriteOptOut", "WriteOptOutEnd", "GetLogs" }, new[]{ "Entry" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Telbezo.Elga.Messages.CQResultContainer), global::Telbezo.Elga.Messages.CQResultContainer.Parser, new[]{ "Id", "Success", "SuccessText", "ErrorText", "MessageHash", "Date", "Bytes", "Session", "Patient", "User", "Documents", "Kbs", "LogEntries" }, null, null, null, null),

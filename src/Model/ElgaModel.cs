@@ -54,8 +54,9 @@ namespace Telbezo.Elga.Model {
 
   }
 #region Messages
-  public partial class DocumentInfo : pb::IMessage<DocumentInfo> {
+  public partial class DocumentInfo : pb::IMessage<DocumentInfo>, pb::IBufferMessage {
     private static readonly pb::MessageParser<DocumentInfo> _parser = new pb::MessageParser<DocumentInfo>(() => new DocumentInfo());
+    private pb::UnknownFieldSet _unknownFields;
     public static pb::MessageParser<DocumentInfo> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
@@ -64,6 +65,26 @@ namespace Telbezo.Elga.Model {
 
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
+    }
+
+    public DocumentInfo() {
+    }
+
+    public DocumentInfo(DocumentInfo other) : this() {
+      uniqueId_ = other.uniqueId_;
+      entryUUId_ = other.entryUUId_;
+      date_ = other.date_ != null ? other.date_.Clone() : null;
+      title_ = other.title_;
+      mimeType_ = other.mimeType_;
+      institution_ = other.institution_;
+      author_ = other.author_;
+      homeCommunityId_ = other.homeCommunityId_;
+      referenceIdList_ = other.referenceIdList_.Clone();
+      _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    public DocumentInfo Clone() {
+      return new DocumentInfo(this);
     }
 
     /// <summary>Field number for the "unique_id" field.</summary>
@@ -154,10 +175,221 @@ namespace Telbezo.Elga.Model {
     public pbc::RepeatedField<global::Telbezo.Elga.Model.ReferenceId> ReferenceIdList {
       get { return referenceIdList_; }
     }
+
+    public override bool Equals(object other) {
+      return Equals(other as DocumentInfo);
+    }
+
+    public bool Equals(DocumentInfo other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (UniqueId != other.UniqueId) return false;
+      if (EntryUUId != other.EntryUUId) return false;
+      if (!object.Equals(Date, other.Date)) return false;
+      if (Title != other.Title) return false;
+      if (MimeType != other.MimeType) return false;
+      if (Institution != other.Institution) return false;
+      if (Author != other.Author) return false;
+      if (HomeCommunityId != other.HomeCommunityId) return false;
+      if(!referenceIdList_.Equals(other.referenceIdList_)) return false;
+      return Equals(_unknownFields, other._unknownFields);
+    }
+
+    public override int GetHashCode() {
+      int hash = 1;
+      if (UniqueId.Length != 0) hash ^= UniqueId.GetHashCode();
+      if (EntryUUId.Length != 0) hash ^= EntryUUId.GetHashCode();
+      if (date_ != null) hash ^= Date.GetHashCode();
+      if (Title.Length != 0) hash ^= Title.GetHashCode();
+      if (MimeType.Length != 0) hash ^= MimeType.GetHashCode();
+      if (Institution.Length != 0) hash ^= Institution.GetHashCode();
+      if (Author.Length != 0) hash ^= Author.GetHashCode();
+      if (HomeCommunityId.Length != 0) hash ^= HomeCommunityId.GetHashCode();
+      hash ^= referenceIdList_.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
+    }
+
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    public void WriteTo(pb::CodedOutputStream output) {
+      output.WriteRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (UniqueId.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(UniqueId);
+      }
+      if (EntryUUId.Length != 0) {
+        output.WriteRawTag(18);
+        output.WriteString(EntryUUId);
+      }
+      if (date_ != null) {
+        output.WriteRawTag(26);
+        output.WriteMessage(Date);
+      }
+      if (Title.Length != 0) {
+        output.WriteRawTag(34);
+        output.WriteString(Title);
+      }
+      if (MimeType.Length != 0) {
+        output.WriteRawTag(42);
+        output.WriteString(MimeType);
+      }
+      if (Institution.Length != 0) {
+        output.WriteRawTag(50);
+        output.WriteString(Institution);
+      }
+      if (Author.Length != 0) {
+        output.WriteRawTag(58);
+        output.WriteString(Author);
+      }
+      if (HomeCommunityId.Length != 0) {
+        output.WriteRawTag(66);
+        output.WriteString(HomeCommunityId);
+      }
+      referenceIdList_.WriteTo(ref output, _repeated_referenceIdList_codec);
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(ref output);
+      }
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      if (UniqueId.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(UniqueId);
+      }
+      if (EntryUUId.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(EntryUUId);
+      }
+      if (date_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(Date);
+      }
+      if (Title.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Title);
+      }
+      if (MimeType.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(MimeType);
+      }
+      if (Institution.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Institution);
+      }
+      if (Author.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Author);
+      }
+      if (HomeCommunityId.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(HomeCommunityId);
+      }
+      size += referenceIdList_.CalculateSize(_repeated_referenceIdList_codec);
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
+    }
+
+    public void MergeFrom(DocumentInfo other) {
+      if (other == null) {
+        return;
+      }
+      if (other.UniqueId.Length != 0) {
+        UniqueId = other.UniqueId;
+      }
+      if (other.EntryUUId.Length != 0) {
+        EntryUUId = other.EntryUUId;
+      }
+      if (other.date_ != null) {
+        if (date_ == null) {
+          Date = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+        }
+        Date.MergeFrom(other.Date);
+      }
+      if (other.Title.Length != 0) {
+        Title = other.Title;
+      }
+      if (other.MimeType.Length != 0) {
+        MimeType = other.MimeType;
+      }
+      if (other.Institution.Length != 0) {
+        Institution = other.Institution;
+      }
+      if (other.Author.Length != 0) {
+        Author = other.Author;
+      }
+      if (other.HomeCommunityId.Length != 0) {
+        HomeCommunityId = other.HomeCommunityId;
+      }
+      referenceIdList_.Add(other.referenceIdList_);
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      input.ReadRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+      switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            break;
+          case 10: {
+            UniqueId = input.ReadString();
+            break;
+          }
+          case 18: {
+            EntryUUId = input.ReadString();
+            break;
+          }
+          case 26: {
+            if (date_ == null) {
+              Date = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+            }
+            input.ReadMessage(Date);
+            break;
+          }
+          case 34: {
+            Title = input.ReadString();
+            break;
+          }
+          case 42: {
+            MimeType = input.ReadString();
+            break;
+          }
+          case 50: {
+            Institution = input.ReadString();
+            break;
+          }
+          case 58: {
+            Author = input.ReadString();
+            break;
+          }
+          case 66: {
+            HomeCommunityId = input.ReadString();
+            break;
+          }
+          case 74: {
+            referenceIdList_.AddEntriesFrom(ref input, _repeated_referenceIdList_codec);
+            break;
+          }
+        }
+      }
+    }
+
   }
 
-  public partial class ReferenceId : pb::IMessage<ReferenceId> {
+  public partial class ReferenceId : pb::IMessage<ReferenceId>, pb::IBufferMessage {
     private static readonly pb::MessageParser<ReferenceId> _parser = new pb::MessageParser<ReferenceId>(() => new ReferenceId());
+    private pb::UnknownFieldSet _unknownFields;
     public static pb::MessageParser<ReferenceId> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
@@ -166,6 +398,20 @@ namespace Telbezo.Elga.Model {
 
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
+    }
+
+    public ReferenceId() {
+    }
+
+    public ReferenceId(ReferenceId other) : this() {
+      assigningAuthority_ = other.assigningAuthority_;
+      typeCode_ = other.typeCode_;
+      value_ = other.value_;
+      _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    public ReferenceId Clone() {
+      return new ReferenceId(this);
     }
 
     /// <summary>Field number for the "assigning_authority" field.</summary>
@@ -197,10 +443,126 @@ namespace Telbezo.Elga.Model {
         value_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
+
+    public override bool Equals(object other) {
+      return Equals(other as ReferenceId);
+    }
+
+    public bool Equals(ReferenceId other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (AssigningAuthority != other.AssigningAuthority) return false;
+      if (TypeCode != other.TypeCode) return false;
+      if (Value != other.Value) return false;
+      return Equals(_unknownFields, other._unknownFields);
+    }
+
+    public override int GetHashCode() {
+      int hash = 1;
+      if (AssigningAuthority.Length != 0) hash ^= AssigningAuthority.GetHashCode();
+      if (TypeCode.Length != 0) hash ^= TypeCode.GetHashCode();
+      if (Value.Length != 0) hash ^= Value.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
+    }
+
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    public void WriteTo(pb::CodedOutputStream output) {
+      output.WriteRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (AssigningAuthority.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(AssigningAuthority);
+      }
+      if (TypeCode.Length != 0) {
+        output.WriteRawTag(18);
+        output.WriteString(TypeCode);
+      }
+      if (Value.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(Value);
+      }
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(ref output);
+      }
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      if (AssigningAuthority.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(AssigningAuthority);
+      }
+      if (TypeCode.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(TypeCode);
+      }
+      if (Value.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Value);
+      }
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
+    }
+
+    public void MergeFrom(ReferenceId other) {
+      if (other == null) {
+        return;
+      }
+      if (other.AssigningAuthority.Length != 0) {
+        AssigningAuthority = other.AssigningAuthority;
+      }
+      if (other.TypeCode.Length != 0) {
+        TypeCode = other.TypeCode;
+      }
+      if (other.Value.Length != 0) {
+        Value = other.Value;
+      }
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      input.ReadRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+      switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            break;
+          case 10: {
+            AssigningAuthority = input.ReadString();
+            break;
+          }
+          case 18: {
+            TypeCode = input.ReadString();
+            break;
+          }
+          case 26: {
+            Value = input.ReadString();
+            break;
+          }
+        }
+      }
+    }
+
   }
 
-  public partial class DocumentInfoList : pb::IMessage<DocumentInfoList> {
+  public partial class DocumentInfoList : pb::IMessage<DocumentInfoList>, pb::IBufferMessage {
     private static readonly pb::MessageParser<DocumentInfoList> _parser = new pb::MessageParser<DocumentInfoList>(() => new DocumentInfoList());
+    private pb::UnknownFieldSet _unknownFields;
     public static pb::MessageParser<DocumentInfoList> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
@@ -211,6 +573,18 @@ namespace Telbezo.Elga.Model {
       get { return Descriptor; }
     }
 
+    public DocumentInfoList() {
+    }
+
+    public DocumentInfoList(DocumentInfoList other) : this() {
+      entries_ = other.entries_.Clone();
+      _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    public DocumentInfoList Clone() {
+      return new DocumentInfoList(this);
+    }
+
     /// <summary>Field number for the "entries" field.</summary>
     public const int EntriesFieldNumber = 1;
     private static readonly pb::FieldCodec<global::Telbezo.Elga.Model.DocumentInfo> _repeated_entries_codec
@@ -219,10 +593,87 @@ namespace Telbezo.Elga.Model {
     public pbc::RepeatedField<global::Telbezo.Elga.Model.DocumentInfo> Entries {
       get { return entries_; }
     }
+
+    public override bool Equals(object other) {
+      return Equals(other as DocumentInfoList);
+    }
+
+    public bool Equals(DocumentInfoList other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if(!entries_.Equals(other.entries_)) return false;
+      return Equals(_unknownFields, other._unknownFields);
+    }
+
+    public override int GetHashCode() {
+      int hash = 1;
+      hash ^= entries_.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
+    }
+
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    public void WriteTo(pb::CodedOutputStream output) {
+      output.WriteRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      entries_.WriteTo(ref output, _repeated_entries_codec);
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(ref output);
+      }
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      size += entries_.CalculateSize(_repeated_entries_codec);
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
+    }
+
+    public void MergeFrom(DocumentInfoList other) {
+      if (other == null) {
+        return;
+      }
+      entries_.Add(other.entries_);
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      input.ReadRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+      switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            break;
+          case 10: {
+            entries_.AddEntriesFrom(ref input, _repeated_entries_codec);
+            break;
+          }
+        }
+      }
+    }
+
   }
 
-  public partial class KbsInfo : pb::IMessage<KbsInfo> {
+  public partial class KbsInfo : pb::IMessage<KbsInfo>, pb::IBufferMessage {
     private static readonly pb::MessageParser<KbsInfo> _parser = new pb::MessageParser<KbsInfo>(() => new KbsInfo());
+    private pb::UnknownFieldSet _unknownFields;
     public static pb::MessageParser<KbsInfo> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
@@ -231,6 +682,20 @@ namespace Telbezo.Elga.Model {
 
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
+    }
+
+    public KbsInfo() {
+    }
+
+    public KbsInfo(KbsInfo other) : this() {
+      date_ = other.date_ != null ? other.date_.Clone() : null;
+      status_ = other.status_;
+      writeOptOut_ = other.writeOptOut_;
+      _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    public KbsInfo Clone() {
+      return new KbsInfo(this);
     }
 
     /// <summary>Field number for the "date" field.</summary>
@@ -262,6 +727,127 @@ namespace Telbezo.Elga.Model {
         writeOptOut_ = value;
       }
     }
+
+    public override bool Equals(object other) {
+      return Equals(other as KbsInfo);
+    }
+
+    public bool Equals(KbsInfo other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (!object.Equals(Date, other.Date)) return false;
+      if (Status != other.Status) return false;
+      if (WriteOptOut != other.WriteOptOut) return false;
+      return Equals(_unknownFields, other._unknownFields);
+    }
+
+    public override int GetHashCode() {
+      int hash = 1;
+      if (date_ != null) hash ^= Date.GetHashCode();
+      if (Status != global::Telbezo.Elga.Model.KbsStatus.Unspecified) hash ^= Status.GetHashCode();
+      if (WriteOptOut != false) hash ^= WriteOptOut.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
+    }
+
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    public void WriteTo(pb::CodedOutputStream output) {
+      output.WriteRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (date_ != null) {
+        output.WriteRawTag(10);
+        output.WriteMessage(Date);
+      }
+      if (Status != global::Telbezo.Elga.Model.KbsStatus.Unspecified) {
+        output.WriteRawTag(16);
+        output.WriteEnum((int) Status);
+      }
+      if (WriteOptOut != false) {
+        output.WriteRawTag(24);
+        output.WriteBool(WriteOptOut);
+      }
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(ref output);
+      }
+    }
+
+    public int CalculateSize() {
+      int size = 0;
+      if (date_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(Date);
+      }
+      if (Status != global::Telbezo.Elga.Model.KbsStatus.Unspecified) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Status);
+      }
+      if (WriteOptOut != false) {
+        size += 1 + 1;
+      }
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
+    }
+
+    public void MergeFrom(KbsInfo other) {
+      if (other == null) {
+        return;
+      }
+      if (other.date_ != null) {
+        if (date_ == null) {
+          Date = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+        }
+        Date.MergeFrom(other.Date);
+      }
+      if (other.Status != global::Telbezo.Elga.Model.KbsStatus.Unspecified) {
+        Status = other.Status;
+      }
+      if (other.WriteOptOut != false) {
+        WriteOptOut = other.WriteOptOut;
+      }
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      input.ReadRawMessage(this);
+    }
+
+    void pb::IBufferMessage.InternalMergeFrom(ref pb::ParseContext input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+      switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+            break;
+          case 10: {
+            if (date_ == null) {
+              Date = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+            }
+            input.ReadMessage(Date);
+            break;
+          }
+          case 16: {
+            Status = (global::Telbezo.Elga.Model.KbsStatus) input.ReadEnum();
+            break;
+          }
+          case 24: {
+            WriteOptOut = input.ReadBool();
+            break;
+          }
+        }
+      }
+    }
+
   }
 
   #endregion
