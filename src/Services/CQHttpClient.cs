@@ -32,13 +32,14 @@ namespace Telbezo.Elga.Services
                 // Setting this on ServicePointManager changes the protocol for the whole process,
                 // not just this client.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                // This handler is added process-wide, so it runs for every HTTPS connection in the
-                // process. It accepts a server only when that server's certificate equals
-                // serverCert.
+                // This check accepts a server only when that server's certificate equals serverCert.
+                // HttpClient never consults ServicePointManager, so the check runs through this
+                // client's handler.
                 ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, sslPolicyErrors) =>
                 {
                     return serverCert?.Equals(cert) ?? true;
                 };
+                handler.ServerCertificateCustomValidationCallback = (request, cert, chain, sslPolicyErrors) => serverCert.Equals(cert);
             }
             _client = new HttpClient(handler);
             _token = token;
