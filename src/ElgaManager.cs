@@ -55,9 +55,9 @@ namespace Telbezo.Elga
         public async Task<bool> StartSession(string token)
         {
             var isSuccess = false;
-            // Cleared before the request, so IsLoggedIn stays false if the start fails.
-            _session = default;
-            _patient = default;
+            // The earlier session is ended before the request, so IsLoggedIn stays false and none
+            // of its data remains if the start fails.
+            EndSession();
 
             var gsq = new GetSessionInfoQuery();
             _client = _clientFactory.Create(token);
@@ -102,6 +102,7 @@ namespace Telbezo.Elga
                 _patient = default;
                 _session = default;
                 _kbs = default;
+                _documents = default;
 
                 NotifyPropertyChanged(nameof(Session));
                 NotifyPropertyChanged(nameof(Patient));

@@ -21,6 +21,7 @@ namespace Telbezo.Elga.Services
         private readonly HttpClient _client;
         private readonly string _token;
         private readonly string _address;
+        private readonly RemoteCertificateValidationCallback _validationCallback;
 
         private bool disposedValue;
 
@@ -32,14 +33,16 @@ namespace Telbezo.Elga.Services
                 // Setting this on ServicePointManager changes the protocol for the whole process,
                 // not just this client.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                // This check accepts a server only when that server's certificate equals serverCert.
-                // HttpClient never consults ServicePointManager, so the check runs through this
-                // client's handler.
-                ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, sslPolicyErrors) =>
+                // This check accepts a server only when that server's certificate is serverCert, byte
+                // for byte; in the process-wide list it lets other servers' valid certificates pass
+                // and stays until Dispose. HttpClient never consults ServicePointManager, so the
+                // check runs through this client's handler.
+                _validationCallback = (sender, cert, chain, sslPolicyErrors) =>
                 {
-                    return serverCert?.Equals(cert) ?? true;
+                    return sslPolicyErrors == SslPolicyErrors.None || serverCert.RawData.AsSpan().SequenceEqual(cert?.GetRawCertData());
                 };
-                handler.ServerCertificateCustomValidationCallback = (request, cert, chain, sslPolicyErrors) => serverCert.Equals(cert);
+                ServicePointManager.ServerCertificateValidationCallback += _validationCallback;
+                handler.ServerCertificateCustomValidationCallback = (request, cert, chain, sslPolicyErrors) => serverCert.RawData.AsSpan().SequenceEqual(cert?.RawData);
             }
             _client = new HttpClient(handler);
             _token = token;
@@ -103,6 +106,7 @@ namespace Telbezo.Elga.Services
                 if (disposing)
                 {
                     _client?.Dispose();
+                    ServicePointManager.ServerCertificateValidationCallback -= _validationCallback;
                 }
                 disposedValue = true;
             }

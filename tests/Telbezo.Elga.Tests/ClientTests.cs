@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
@@ -179,12 +181,16 @@ namespace Telbezo.Elga.Tests
 
     public class PinnedCertificateTests
     {
-        static X509Certificate2 MakeCertificate()
+        /// <summary>
+        /// Every certificate made for one host has the same issuer and serial number, as one
+        /// regenerated for that host has; only the key differs.
+        /// </summary>
+        static X509Certificate2 MakeCertificate(string host = "127.0.0.1")
         {
             using (var key = RSA.Create(2048))
             {
-                var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-                var certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+                var request = new CertificateRequest("CN=" + host, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+                var certificate = request.Create(request.SubjectName, X509SignatureGenerator.CreateForRSA(key, RSASignaturePadding.Pkcs1), DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1), new byte[] { 1 }).CopyWithPrivateKey(key);
                 return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx, "pw"), "pw");
             }
         }
@@ -208,6 +214,15 @@ namespace Telbezo.Elga.Tests
                 }
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void PinnedClientLeavesOtherHttpsCallsInTheProcessAlone()
+        {
+            using (new CQHttpClientFactory("127.0.0.1", MakeCertificate()).Create("token"))
+                Assert.True(ServicePointManager.ServerCertificateValidationCallback(this, MakeCertificate("example.org"), null, SslPolicyErrors.None));
+
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
         }
     }
 }

@@ -45,6 +45,7 @@ namespace Telbezo.Elga.Tests
             Assert.Equal("", manager.Session.SessionId);
             Assert.Equal(new[] { "Session", "Patient", "Kbs", "IsLoggedIn" }, changed);
             Assert.Equal(1, changes);
+            await manager.FindDocuments();
 
             manager.EndSession();
 
@@ -52,16 +53,21 @@ namespace Telbezo.Elga.Tests
             Assert.Null(manager.Patient);
             Assert.Null(manager.Kbs);
             Assert.Null(manager.Session);
+            Assert.Null(manager.Documents);
             Assert.Equal(2, changes);
         }
 
         [Fact]
-        public async Task StartSessionWithAnUnknownTokenFails()
+        public async Task StartSessionWithAnUnknownTokenFailsAndClearsTheEarlierSession()
         {
-            var manager = new ElgaManager(new CQHttpClientFactory(_server.Address, null));
+            var manager = await Started(KbsStatus.Created);
+            var changes = 0;
+            manager.OnChange += () => changes++;
 
             Assert.False(await manager.StartSession("unknown"));
             Assert.False(manager.IsLoggedIn);
+            Assert.Null(manager.Kbs);
+            Assert.Equal(1, changes);
         }
 
         [Fact]

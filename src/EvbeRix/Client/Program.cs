@@ -256,7 +256,7 @@ namespace EvbeRix.Client
                 var success = message.GetResult(resultContainer);
                 if (!string.IsNullOrEmpty(resultContainer.ErrorText) || success == null)
                 {
-                    result.AddResult("Fehler beim Senden des OptOutEnds.");
+                    result.AddResult("Fehler beim Abrufen der Logs.");
                     result.AddResult($"{resultContainer.ErrorText}");
                 }
                 else
