@@ -33,10 +33,9 @@ namespace Telbezo.Elga.Services
                 // Setting this on ServicePointManager changes the protocol for the whole process,
                 // not just this client.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                // This check accepts a server only when that server's certificate is serverCert, byte
-                // for byte; in the process-wide list it lets other servers' valid certificates pass
-                // and stays until Dispose. HttpClient never consults ServicePointManager, so the
-                // check runs through this client's handler.
+                // This client's handler accepts a server only when its certificate is serverCert,
+                // byte for byte. The process-wide check, which HttpClient never consults, also lets
+                // other servers' valid certificates pass and is removed again on Dispose.
                 _validationCallback = (sender, cert, chain, sslPolicyErrors) =>
                 {
                     return sslPolicyErrors == SslPolicyErrors.None || serverCert.RawData.AsSpan().SequenceEqual(cert?.GetRawCertData());
