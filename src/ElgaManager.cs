@@ -120,7 +120,7 @@ namespace Telbezo.Elga
         {
             var c = new KbsCreateCommand();
 
-            var r = await GetResultFromServer(c);
+            await GetResultFromServer(c);
 
             var q = new GetKbsInfoQuery();
             var qResult = await GetResultFromServer(q);
@@ -131,7 +131,7 @@ namespace Telbezo.Elga
         {
             var c = new KbsEndCommand();
 
-            var r = await GetResultFromServer(c);
+            await GetResultFromServer(c);
 
             var q = new GetKbsInfoQuery();
             var qResult = await GetResultFromServer(q);
