@@ -253,15 +253,15 @@ namespace EvbeRix.Client
             {
                 var message = new GetLogsQuery();
                 var resultContainer = await client.Execute(message);
-                var success = message.GetResult(resultContainer);
-                if (!string.IsNullOrEmpty(resultContainer.ErrorText) || success == null)
+                var logs = message.GetResult(resultContainer);
+                if (!string.IsNullOrEmpty(resultContainer.ErrorText) || logs == null)
                 {
                     result.AddResult("Fehler beim Abrufen der Logs.");
                     result.AddResult($"{resultContainer.ErrorText}");
                 }
                 else
                 {
-                    foreach (var log in success)
+                    foreach (var log in logs)
                     {
                         result.AddResult(log.PrettyPrint());
                     }
